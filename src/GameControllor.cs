@@ -277,9 +277,11 @@ public class GameControllor : MonoBehaviour {
 						}
 				} else if (GameObject.FindGameObjectsWithTag ("Enemy").Length > 0) {
 						if (!gameFinishvar) {
+								gameFinishvar = true;
 								LevelFailed ();
 						}
 				} else if (!gameFinishvar) {
+						gameFinishvar = true;
 						GameFinish ();
 				}
 	}
