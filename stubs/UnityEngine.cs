@@ -368,8 +368,8 @@ namespace UnityEngine
 		{
 			Time.deltaTime = step * Time.timeScale;
 			time += Time.deltaTime;
-			for (var fresh = Behaviours().Where(b => !b.awoken || b.enabled && !b.started).ToList(); fresh.Count > 0;
-				fresh = Behaviours().Where(b => !b.awoken || b.enabled && !b.started).ToList())
+			List<Behaviour> Fresh() => Behaviours().Where(b => !b.awoken || b.enabled && !b.started).ToList();
+			for (var fresh = Fresh(); fresh.Count > 0; fresh = Fresh())
 			{
 				foreach (var b in fresh.Where(b => !b.awoken))
 				{
