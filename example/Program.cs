@@ -57,8 +57,7 @@ public static class Program
 		if (win)
 		{
 			Host.Run(1);
-			foreach (var enemy in GameObject.FindGameObjectsWithTag("Enemy"))
-				UnityEngine.Object.Destroy(enemy);
+			HuntScene.ShootAll();
 			Console.WriteLine("at 1 s every Enemy is shot");
 		}
 		while (GameControllor.TimeSpent > 0)
@@ -72,13 +71,13 @@ public static class Program
 	{
 		var scene = BattleScene.Build();
 		Host.Frame();
-		string Flags() => "gravity " + scene.walker.GetComponent<Rigidbody>().useGravity + ", trigger " + scene.walker.GetComponent<CapsuleCollider>().isTrigger;
-		Console.WriteLine("building soldier before the building: " + Flags());
+		string Flags(GameObject o) => "gravity " + o.GetComponent<Rigidbody>().useGravity + ", trigger " + o.GetComponent<CapsuleCollider>().isTrigger;
+		Console.WriteLine("building soldier before the building: " + Flags(scene.walker));
 		Console.WriteLine("helicopter shooting before it arrives: " + scene.helicopter.enmyshooting.enabled);
 		Host.Run(2);
-		Console.WriteLine("building soldier inside the building at " + scene.walker.transform.position + ": " + Flags());
+		Console.WriteLine("building soldier inside the building at " + scene.walker.transform.position + ": " + Flags(scene.walker));
 		Host.Run(8);
-		Console.WriteLine("building soldier after the building at " + scene.walker.transform.position + ": " + Flags());
+		Console.WriteLine("building soldier after the building at " + scene.walker.transform.position + ": " + Flags(scene.walker));
 		foreach (var soldier in new[] { scene.squatter, scene.stander, scene.climber })
 		{
 			var anim = soldier.GetComponent<Animation>();
@@ -87,7 +86,7 @@ public static class Program
 				+ ", aiming " + soldier.GetComponent<lookat>().enabled + " (facing the player " + scene.Faces(soldier) + ")"
 				+ ", shooting " + soldier.GetComponent<shoot>().enabled + ", bullets " + scene.Bullets(soldier.name));
 		}
-		Console.WriteLine("climber gravity " + scene.climber.GetComponent<Rigidbody>().useGravity + ", trigger " + scene.climber.GetComponent<CapsuleCollider>().isTrigger);
+		Console.WriteLine("climber " + Flags(scene.climber));
 		Console.WriteLine("helicopter at " + scene.helicopter.transform.position + ", arrived (istru) " + helcopter.istru
 			+ ", shooting " + scene.helicopter.enmyshooting.enabled + ", bullets " + scene.Bullets("helicopter"));
 		Console.WriteLine("waves spawned: " + scene.Waves().Count + " (" + string.Join(", ", scene.Waves().Select(o => o.name)) + ")");
@@ -146,6 +145,13 @@ public class HuntScene
 		scene.stage.Controllor = new GameObject("Controllor");
 		scene.controllor = scene.stage.Controllor.AddComponent<Controllor>();
 		return scene;
+	}
+
+	/// <summary>Destroys every "Enemy"-tagged object, as the player's shots would.</summary>
+	public static void ShootAll()
+	{
+		foreach (var enemy in GameObject.FindGameObjectsWithTag("Enemy"))
+			UnityEngine.Object.Destroy(enemy);
 	}
 
 	static GameObject Point(string name, Vector3 position)

@@ -23,12 +23,6 @@ public class JobTests
 		helcopter.istru = false;
 	}
 
-	static void KillAll()
-	{
-		foreach (var enemy in GameObject.FindGameObjectsWithTag("Enemy"))
-			UnityEngine.Object.Destroy(enemy);
-	}
-
 	int Count(string line) => output.ToString().Split('\n').Count(l => l.Contains(line));
 
 	[Fact]
@@ -130,7 +124,7 @@ public class JobTests
 	{
 		var scene = HuntScene.Build(1, 1);
 		Host.Run(1);
-		KillAll();
+		HuntScene.ShootAll();
 		Host.Run(30);
 		Assert.Equal(new[] { "GameFinish" }, scene.controllor.got);
 		Assert.Equal(new[] { "CROCODILELevel2" }, HuntScene.UnlockKeys());
@@ -155,7 +149,7 @@ public class JobTests
 		var scene = HuntScene.Build(1, 1);
 		Host.Frame();
 		GameControllor.TimeSpent = secondsLeft;
-		KillAll();
+		HuntScene.ShootAll();
 		Host.Run(1);
 		Assert.Equal(new[] { result }, scene.controllor.got);
 		Assert.Equal(result == "GameFinish", HuntScene.UnlockKeys().Any());
