@@ -37,8 +37,8 @@ public class AdInitialization : MonoBehaviour {
 
 	void Update(){
 
-		// Requests a load every frame until one interstitial is shown.
-		if (SplAdmob== false) {
+		// Unless ADSUNLOCK is set, requests a load every frame until one interstitial is shown.
+		if (SplAdmob== false && PlayerPrefs.GetInt("ADSUNLOCK") == 0) {
 
 			if (admob.Admob.Instance().isInterstitialReady()) {
 				admob.Admob.Instance().showInterstitial();
@@ -57,7 +57,7 @@ public class AdInitialization : MonoBehaviour {
 	}
 
 	void ShowInterstitial(){
-		if (admob.Admob.Instance().isInterstitialReady()) {
+		if (PlayerPrefs.GetInt("ADSUNLOCK") == 0 && admob.Admob.Instance().isInterstitialReady()) {
 			admob.Admob.Instance().showInterstitial();
 			admob.Admob.Instance().loadInterstitial();
 			SplAdmob = true ;

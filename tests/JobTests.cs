@@ -52,6 +52,19 @@ public class JobTests
 	}
 
 	[Fact]
+	public void NoAdsFlagSetAfterAnEarlierVisitStopsTheInterstitials()
+	{
+		SplashScene.Build();
+		Host.Run(7);
+		PlayerPrefs.SetInt("ADSUNLOCK", 1);
+		var scene = SplashScene.Build();
+		Host.Run(7);
+		Admob.Instance().loadInterstitial();
+		scene.ads.gameObject.SendMessage("ShowInterstitial");
+		Assert.Equal(1, Count("interstitial shown"));
+	}
+
+	[Fact]
 	public void TimeScaleOfZeroLeftByAnEarlierSceneStillLoadsTheNextLevel()
 	{
 		Time.timeScale = 0;
