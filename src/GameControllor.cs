@@ -768,16 +768,16 @@ public class GameControllor : MonoBehaviour {
 		
 		
 		if (selectedAnimal == 0) {
-			if(levelNo==2){
+			if(levelNo==1){
 				
 				PlayerPrefs.SetInt ("ElephentLevel2",1);}
-			if(levelNo==3){
+			if(levelNo==2){
 				
 				PlayerPrefs.SetInt ("ElephentLevel3",1);}
-			if(levelNo==4){
+			if(levelNo==3){
 				
 				PlayerPrefs.SetInt ("ElephentLevel4",1);}
-			if(levelNo==5){
+			if(levelNo==4){
 				
 				PlayerPrefs.SetInt ("ElephentLevel5",1);}
 			
@@ -785,7 +785,7 @@ public class GameControllor : MonoBehaviour {
 		}else if (selectedAnimal == 1) {
 
 			// levelNo N writes the key for stage N+1; levelNo 1 writes CROCODILELevel2. levelNo 0
-			// and 5 write no key. The same scheme holds for the hippo, lion, rhino and zebra.
+			// and 5 write no key. The same scheme holds for the elephant, hippo, lion, rhino and zebra.
 			if(levelNo==1){
 
 				PlayerPrefs.SetInt ("CROCODILELevel2",1);}

@@ -169,7 +169,7 @@ public class JobTests
 	}
 
 	[Theory]
-	[InlineData(0, 0, null)] [InlineData(0, 2, "ElephentLevel2")] [InlineData(0, 5, "ElephentLevel5")]
+	[InlineData(0, 1, "ElephentLevel2")] [InlineData(0, 4, "ElephentLevel5")] [InlineData(0, 5, null)]
 	[InlineData(1, 0, null)] [InlineData(1, 1, "CROCODILELevel2")] [InlineData(1, 5, null)]
 	[InlineData(2, 4, "HIPPOPOTAMUSLevel5")] [InlineData(3, 2, "LionLevel3")] [InlineData(4, 3, "RhinoLevel4")] [InlineData(5, 1, "ZebraLevel2")]
 	public void GameFinishStoresTheAnimalsUnlockKey(int animal, int level, string key)
