@@ -90,7 +90,7 @@ public static class Program
 		Console.WriteLine("helicopter at " + scene.helicopter.transform.position + ", arrived (istru) " + helcopter.istru
 			+ ", shooting " + scene.helicopter.enmyshooting.enabled + ", bullets " + scene.Bullets("helicopter"));
 		Console.WriteLine("waves spawned: " + scene.Waves().Count + " (" + string.Join(", ", scene.Waves().Select(o => o.name)) + ")");
-		Console.WriteLine("checkpoint at " + scene.checkpoint.transform.position + " (respawn at " + scene.checkpoint.respawnPrefab.position + ")");
+		Console.WriteLine("checkpoint at " + scene.checkpoint.transform.position + " (from (50.0, 0.0, 50.0), a step toward each point)");
 		Console.WriteLine("heli hidden: " + !scene.hiding.heli.activeSelf);
 		Console.WriteLine("enemymove tracks: " + scene.tracker.player.gameObject.name);
 	}

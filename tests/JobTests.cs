@@ -181,13 +181,17 @@ public class JobTests
 	}
 
 	[Theory]
-	[InlineData(true, 60, 60)] // placed at respawnPrefab
-	[InlineData(false, 50, 50)] // no "point" object: stays put
-	public void CheckpointPlacesItselfAtTheRespawnWhenThereArePoints(bool points, float x, float z)
+	[InlineData(true, false, 62, 70)] // steps to each "point" in turn and stands at the last
+	[InlineData(true, true, 62, 70)] // an empty array, as the Inspector leaves it, is searched too
+	[InlineData(false, false, 50, 50)] // no "point" object: stays put
+	public void CheckpointStepsTowardEachPoint(bool points, bool emptyArray, float x, float z)
 	{
 		var scene = BattleScene.Build();
 		foreach (var point in GameObject.FindGameObjectsWithTag("point"))
 			point.SetActive(points);
+		if (emptyArray)
+			scene.checkpoint.respawns = new GameObject[0];
+		scene.checkpoint.speed = 2000; // a step long enough to reach each point
 		Host.Frame();
 		Assert.Equal(new Vector3(x, 0, z), scene.checkpoint.transform.position);
 	}
