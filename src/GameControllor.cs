@@ -194,25 +194,25 @@ public class GameControllor : MonoBehaviour {
 
 		if (selectedAnimal == 4) {
 						if (levelNo == 0) {
-								level1rehincores ();
+								level1Rhino ();
 				
 						} else if (levelNo == 1) {
-								level1rehincores ();
+								level1Rhino ();
 				
 						} else if (levelNo == 2) {
-								level2rehincores ();
+								level2Rhino ();
 				
 
 						} else if (levelNo == 3) {
-								level3rehincores ();
+								level3Rhino ();
 				
 
 						} else if (levelNo == 4) {
-								level4rehincores ();
+								level4Rhino ();
 				
 
 						} else if (levelNo == 5) {
-								level5rehincores ();
+								level5Rhino ();
 				
 
 						}	
@@ -587,8 +587,8 @@ public class GameControllor : MonoBehaviour {
 		LevelTime =182f;
 		TimeSpent = LevelTime;
 	}
-	//=============rehincores
-	void level2rehincores(){
+	//=============rhino
+	void level2Rhino(){
 		// Rhino methods from first to fifth place 8, 10, 12, 12 and 14 animals. Their limits are
 		// 156, 160, 120, 158 and 200 seconds.
 		Instantiate (allAnimals [selectedAnimal], Position [2].transform.position, Position [2].transform.rotation);
@@ -605,7 +605,7 @@ public class GameControllor : MonoBehaviour {
 		LevelTime =160f;
 		TimeSpent = LevelTime;
 	}
-	void level1rehincores(){
+	void level1Rhino(){
 		Instantiate (allAnimals [selectedAnimal], Position [0].transform.position, Position [0].transform.rotation);
 		
 		Instantiate (allAnimals [selectedAnimal], Position [5].transform.position, Position [5].transform.rotation);
@@ -618,7 +618,7 @@ public class GameControllor : MonoBehaviour {
 		LevelTime =156f;
 		TimeSpent = LevelTime;
 	}
-	void level3rehincores(){
+	void level3Rhino(){
 		Instantiate (allAnimals [selectedAnimal], Position [5].transform.position, Position [5].transform.rotation);
 		Instantiate (allAnimals [selectedAnimal], Position [4].transform.position, Position [4].transform.rotation);
 		Instantiate (allAnimals [selectedAnimal], Position [3].transform.position, Position [3].transform.rotation);
@@ -635,7 +635,7 @@ public class GameControllor : MonoBehaviour {
 		LevelTime =120f;
 		TimeSpent = LevelTime;
 	}
-	void level4rehincores(){
+	void level4Rhino(){
 		Instantiate (allAnimals [selectedAnimal], Position [6].transform.position, Position [6].transform.rotation);
 		Instantiate (allAnimals [selectedAnimal], Position [7].transform.position, Position [7].transform.rotation);
 		Instantiate (allAnimals [selectedAnimal], Position [8].transform.position, Position [8].transform.rotation);
@@ -652,7 +652,7 @@ public class GameControllor : MonoBehaviour {
 		LevelTime =158f;
 		TimeSpent = LevelTime;
 	}
-	void level5rehincores(){
+	void level5Rhino(){
 		Instantiate (allAnimals [selectedAnimal], Position [1].transform.position, Position [1].transform.rotation);
 		Instantiate (allAnimals [selectedAnimal], Position [10].transform.position, Position [10].transform.rotation);
 		Instantiate (allAnimals [selectedAnimal], Position [11].transform.position, Position [11].transform.rotation);
