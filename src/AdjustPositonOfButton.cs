@@ -4,7 +4,7 @@ public class AdjustPositonOfButton : MonoBehaviour {
 
 	public float thisButtonSize;
 	public RectTransform thisButton;
-	float tempvar1;
+	float offsetFromCentre;
 	float pos;
 	public float upperSize; 
 
@@ -15,12 +15,12 @@ public class AdjustPositonOfButton : MonoBehaviour {
 		// upperSize 100 and size 200 give -760.
 		pos = upperSize + thisButtonSize / 2;
 
-		tempvar1 = Screen.height / 2 - pos;
+		offsetFromCentre = Screen.height / 2 - pos;
 
-		if (tempvar1 < 0)
+		if (offsetFromCentre < 0)
 		{
-			tempvar1 = tempvar1 * -1;
-			thisButton.anchoredPosition = new Vector2(thisButton.anchoredPosition.x, tempvar1);
+			offsetFromCentre = offsetFromCentre * -1;
+			thisButton.anchoredPosition = new Vector2(thisButton.anchoredPosition.x, offsetFromCentre);
 		}
 		else
 		{
