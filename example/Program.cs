@@ -246,7 +246,6 @@ public class BattleScene
 		Place(new GameObject("building") { tag = "buildings" }, new Vector3(100, 0, 0)).AddComponent<Collider>().radius = 2;
 
 		scene.checkpoint = Place(new GameObject("checkpoint"), new Vector3(50, 0, 50)).AddComponent<chekpoint>();
-		scene.checkpoint.respawnPrefab = Place(new GameObject("respawn"), new Vector3(60, 0, 60)).transform;
 		scene.checkpoint.speed = 1;
 		for (int i = 0; i < 3; i++)
 			Place(new GameObject("point " + i) { tag = "point" }, new Vector3(60 + i, 0, 70));
